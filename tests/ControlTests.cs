@@ -17,13 +17,13 @@ namespace CLCDesignerTool.Tests
 
     public class ControlTests
     {
-        private readonly ClickablePictureBox Bubble = new ClickablePictureBox();
-        private readonly ClickablePictureBox Line = new ClickablePictureBox();
-        private readonly ClickablePictureBox High = new ClickablePictureBox();
+        private readonly ClickablePictureBox BubblePicture = new ClickablePictureBox();
+        private readonly ClickablePictureBox LinePicture = new ClickablePictureBox();
+        private readonly ClickablePictureBox HighPicture = new ClickablePictureBox();
 
         private string Shown()
         {
-            return (High.Visible ? "high " : "") + (Line.Visible ? "line " : "") + (Bubble.Visible ? "bubble " : "");
+            return (HighPicture.Visible ? "high " : "") + (LinePicture.Visible ? "line " : "") + (BubblePicture.Visible ? "bubble " : "");
         } //Shown()
 
         [Fact]
@@ -42,15 +42,15 @@ namespace CLCDesignerTool.Tests
         [Fact]
         public void GateInputCyclesOffTrueNegatedOnClicksAndLoadsFromRegister()
         {
-            Bubble Input = new Bubble(Bubble, Line, High, 2, 2);
+            Bubble Input = new Bubble(BubblePicture, LinePicture, HighPicture, 2, 2);
             Input.SetFromRegister(0x00);
             Assert.Equal(Tuple.Create("high ", 0), Tuple.Create(Shown(), Input.BitValue));
 
-            High.PerformClick();
+            HighPicture.PerformClick();
             Assert.Equal(Tuple.Create("line ", 2, 0x08), Tuple.Create(Shown(), Input.BitValue, Input.ControlValue));
-            Line.PerformClick();
+            LinePicture.PerformClick();
             Assert.Equal(Tuple.Create("bubble ", 1), Tuple.Create(Shown(), Input.BitValue));
-            Bubble.PerformClick();
+            BubblePicture.PerformClick();
             Assert.Equal(Tuple.Create("high ", 0), Tuple.Create(Shown(), Input.BitValue));
 
             Input.SetFromRegister(0x04);
@@ -62,14 +62,14 @@ namespace CLCDesignerTool.Tests
         [Fact]
         public void OutputPolarityTogglesOnClicksAndLoadsFromValue()
         {
-            PolarityOutputControl Polarity = new PolarityOutputControl(Bubble, Line, 2);
-            High.Visible = false; // this control has no high picture
+            PolarityOutputControl Polarity = new PolarityOutputControl(BubblePicture, LinePicture, 2);
+            HighPicture.Visible = false; // this control has no high picture
             Polarity.SetControl(0);
             Assert.Equal(Tuple.Create("line ", 0), Tuple.Create(Shown(), Polarity.BitValue));
 
-            Line.PerformClick();
+            LinePicture.PerformClick();
             Assert.Equal(Tuple.Create("bubble ", 1, 0x04), Tuple.Create(Shown(), Polarity.BitValue, Polarity.ControlValue));
-            Bubble.PerformClick();
+            BubblePicture.PerformClick();
             Assert.Equal(Tuple.Create("line ", 0), Tuple.Create(Shown(), Polarity.BitValue));
 
             Polarity.SetControl(5);
