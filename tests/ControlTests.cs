@@ -9,6 +9,9 @@ namespace CLCDesignerTool.Tests
     /// </summary>
     public class ClickablePictureBox : PictureBox
     {
+        /// <summary>
+        /// Raises the Click event as a user's click would.
+        /// </summary>
         public void PerformClick()
         {
             OnClick(EventArgs.Empty);
@@ -21,6 +24,9 @@ namespace CLCDesignerTool.Tests
         private readonly ClickablePictureBox LinePicture = new ClickablePictureBox();
         private readonly ClickablePictureBox HighPicture = new ClickablePictureBox();
 
+        /// <summary>
+        /// Names the pictures that are visible, so that a test sees that exactly one is shown.
+        /// </summary>
         private string Shown()
         {
             return (HighPicture.Visible ? "high " : "") + (LinePicture.Visible ? "line " : "") + (BubblePicture.Visible ? "bubble " : "");
