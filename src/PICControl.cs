@@ -1,7 +1,3 @@
-using System.Windows.Forms;
-using System.Drawing;
-using System.Resources;
-
 namespace CLCDesignerTool
 {
     public class PICControl
